@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+
+namespace PasswordGeneration
+{
+	internal class PasswordGenerator2
+	{
+		public enum PasswordComplexity
+		{
+			Letters = 0,
+			LettersAndDigits = 1,
+			LettersDigitsSymbols = 2
+		}
+
+		private sealed class SecureRandom : Random
+		{
+			private readonly RNGCryptoServiceProvider provider = new RNGCryptoServiceProvider();
+
+			public override int Next(int minValue, int maxValue)
+			{
+				if (maxValue <= minValue)
+				{
+					return minValue;
+				}
+				byte[] buffer = new byte[4];
+				provider.GetBytes(buffer);
+				uint value = BitConverter.ToUInt32(buffer, 0);
+				return minValue + (int)(value % (uint)(maxValue - minValue));
+			}
+		}
+
+		private PasswordComplexity complexity;
+
+		private bool randomCase;
+
+		private int length;
+
+		private int maxDigits;
+
+		private int maxSymbols;
+
+		private List<string> aryLetterData_AlphaNumeric = new List<string>
+		{
+			StringHelpers.DecodeBase64Unicode("IQA="),
+			StringHelpers.DecodeBase64Unicode("QAA="),
+			StringHelpers.DecodeBase64Unicode("IwA="),
+			StringHelpers.DecodeBase64Unicode("JAA="),
+			StringHelpers.DecodeBase64Unicode("JQA="),
+			StringHelpers.DecodeBase64Unicode("XgA="),
+			StringHelpers.DecodeBase64Unicode("JgA="),
+			StringHelpers.DecodeBase64Unicode("KgA="),
+			StringHelpers.DecodeBase64Unicode("fgA="),
+			StringHelpers.DecodeBase64Unicode("PwA="),
+			StringHelpers.DecodeBase64Unicode("PAA="),
+			StringHelpers.DecodeBase64Unicode("PgA="),
+			StringHelpers.DecodeBase64Unicode("LwA="),
+			StringHelpers.DecodeBase64Unicode("KwA="),
+			StringHelpers.DecodeBase64Unicode("LQA=")
+		};
+
+		private List<string> aryLetterData_Numeric = new List<string>
+		{
+			StringHelpers.DecodeBase64Unicode("MAA="),
+			StringHelpers.DecodeBase64Unicode("MQA="),
+			StringHelpers.DecodeBase64Unicode("MgA="),
+			StringHelpers.DecodeBase64Unicode("MwA="),
+			StringHelpers.DecodeBase64Unicode("NAA="),
+			StringHelpers.DecodeBase64Unicode("NQA="),
+			StringHelpers.DecodeBase64Unicode("NgA="),
+			StringHelpers.DecodeBase64Unicode("NwA="),
+			StringHelpers.DecodeBase64Unicode("OAA="),
+			StringHelpers.DecodeBase64Unicode("OQA=")
+		};
+
+		private List<string> aryLetterData_Alphabet = new List<string>
+		{
+			StringHelpers.DecodeBase64Unicode("YQA="),
+			StringHelpers.DecodeBase64Unicode("YgA="),
+			StringHelpers.DecodeBase64Unicode("YwA="),
+			StringHelpers.DecodeBase64Unicode("ZAA="),
+			StringHelpers.DecodeBase64Unicode("ZQA="),
+			StringHelpers.DecodeBase64Unicode("ZgA="),
+			StringHelpers.DecodeBase64Unicode("ZwA="),
+			StringHelpers.DecodeBase64Unicode("aAA="),
+			StringHelpers.DecodeBase64Unicode("aQA="),
+			StringHelpers.DecodeBase64Unicode("agA="),
+			StringHelpers.DecodeBase64Unicode("awA="),
+			StringHelpers.DecodeBase64Unicode("bAA="),
+			StringHelpers.DecodeBase64Unicode("bQA="),
+			StringHelpers.DecodeBase64Unicode("bgA="),
+			StringHelpers.DecodeBase64Unicode("bwA="),
+			StringHelpers.DecodeBase64Unicode("cAA="),
+			StringHelpers.DecodeBase64Unicode("cgA="),
+			StringHelpers.DecodeBase64Unicode("cwA="),
+			StringHelpers.DecodeBase64Unicode("cQA="),
+			StringHelpers.DecodeBase64Unicode("dAA="),
+			StringHelpers.DecodeBase64Unicode("dgA="),
+			StringHelpers.DecodeBase64Unicode("dQA="),
+			StringHelpers.DecodeBase64Unicode("dwA="),
+			StringHelpers.DecodeBase64Unicode("eAA="),
+			StringHelpers.DecodeBase64Unicode("eQA="),
+			StringHelpers.DecodeBase64Unicode("egA=")
+		};
+
+		public PasswordGenerator2()
+		{
+			SetComplexity(PasswordComplexity.Letters);
+			SetRandomCase(value: true);
+			SetLength(6);
+			SetMaxDigits(1);
+			SetMaxSymbols(1);
+		}
+
+		public PasswordComplexity GetComplexity()
+		{
+			return complexity;
+		}
+
+		public void SetComplexity(PasswordComplexity value)
+		{
+			complexity = value;
+		}
+
+		public bool GetRandomCase()
+		{
+			return randomCase;
+		}
+
+		public void SetRandomCase(bool value)
+		{
+			randomCase = value;
+		}
+
+		public int GetLength()
+		{
+			return length;
+		}
+
+		public void SetLength(int value)
+		{
+			length = value;
+		}
+
+		public int GetMaxDigits()
+		{
+			return maxDigits;
+		}
+
+		public void SetMaxDigits(int value)
+		{
+			maxDigits = value;
+		}
+
+		public int GetMaxSymbols()
+		{
+			return maxSymbols;
+		}
+
+		public void SetMaxSymbols(int value)
+		{
+			maxSymbols = value;
+		}
+
+		private string GenerateLetters()
+		{
+			Random random = new SecureRandom();
+			Random random2 = new SecureRandom();
+			string text = string.Empty;
+			int index = 0;
+			int num = 0;
+			for (int i = 0; i < GetLength(); i++)
+			{
+				index = random2.Next(0, 9);
+				num = random.Next(0, aryLetterData_Alphabet.Count);
+				if (GetRandomCase())
+				{
+					if (index >= 0 && index < 5)
+					{
+						text += aryLetterData_Alphabet[num].ToUpper();
+					}
+					else if (index >= 5 && index < 10)
+					{
+						text += aryLetterData_Alphabet[num].ToLower();
+					}
+				}
+				else
+				{
+					text += aryLetterData_Alphabet[num].ToLower();
+				}
+			}
+			return text;
+		}
+
+		private string GenerateLettersAndDigits()
+		{
+			Random random = new SecureRandom();
+			Random random2 = new SecureRandom();
+			Random random3 = new SecureRandom();
+			string text = string.Empty;
+			int index = 0;
+			int num = 0;
+			int num2 = 0;
+			int num3 = 0;
+			for (int i = 0; i < GetLength(); i++)
+			{
+				num2 = random3.Next(0, 18);
+				index = random2.Next(0, 9);
+				if (num2 < 12 || num3 == GetMaxDigits())
+				{
+					num = random.Next(0, aryLetterData_Alphabet.Count);
+					if (GetRandomCase())
+					{
+						if (index >= 0 && index < 5)
+						{
+							text += aryLetterData_Alphabet[num].ToUpper();
+						}
+						else if (index >= 5 && index < 10)
+						{
+							text += aryLetterData_Alphabet[num].ToLower();
+						}
+					}
+					else
+					{
+						text += aryLetterData_Alphabet[num].ToLower();
+					}
+				}
+				else
+				{
+					num = random.Next(0, aryLetterData_Numeric.Count);
+					num3++;
+					if (GetRandomCase())
+					{
+						if (index >= 0 && index < 5)
+						{
+							text += aryLetterData_Numeric[num].ToUpper();
+						}
+						else if (index >= 5 && index < 10)
+						{
+							text += aryLetterData_Numeric[num].ToLower();
+						}
+					}
+					else
+					{
+						text += aryLetterData_Numeric[num].ToLower();
+					}
+				}
+			}
+			return text;
+		}
+
+		private string GenerateLettersDigitsSymbols()
+		{
+			Random random = new SecureRandom();
+			Random random2 = new SecureRandom();
+			Random random3 = new SecureRandom();
+			string text = string.Empty;
+			int index = 0;
+			int num = 0;
+			int num2 = 0;
+			int num3 = 0;
+			int num4 = 0;
+			for (int i = 0; i < GetLength(); i++)
+			{
+				num2 = random3.Next(0, 35);
+				index = random2.Next(0, 9);
+				if (num2 < 15 || num3 == GetMaxDigits())
+				{
+					num = random.Next(0, aryLetterData_Alphabet.Count);
+					if (GetRandomCase())
+					{
+						if (index >= 0 && index < 5)
+						{
+							text += aryLetterData_Alphabet[num].ToUpper();
+						}
+						else if (index >= 5 && index < 10)
+						{
+							text += aryLetterData_Alphabet[num].ToLower();
+						}
+					}
+					else
+					{
+						text += aryLetterData_Alphabet[num].ToLower();
+					}
+				}
+				else if (num2 < 26 || num4 == GetMaxSymbols())
+				{
+					num = random.Next(0, aryLetterData_Numeric.Count);
+					num3++;
+					if (GetRandomCase())
+					{
+						if (index >= 0 && index < 5)
+						{
+							text += aryLetterData_Numeric[num].ToUpper();
+						}
+						else if (index >= 5 && index < 10)
+						{
+							text += aryLetterData_Numeric[num].ToLower();
+						}
+					}
+					else
+					{
+						text += aryLetterData_Numeric[num].ToLower();
+					}
+				}
+				else
+				{
+					num = random.Next(0, aryLetterData_AlphaNumeric.Count);
+					num4++;
+					if (GetRandomCase())
+					{
+						if (index >= 0 && index < 5)
+						{
+							text += aryLetterData_AlphaNumeric[num].ToUpper();
+						}
+						else if (index >= 5 && index < 10)
+						{
+							text += aryLetterData_AlphaNumeric[num].ToLower();
+						}
+					}
+					else
+					{
+						text += aryLetterData_AlphaNumeric[num].ToLower();
+					}
+				}
+			}
+			return text;
+		}
+
+		public string Generate()
+		{
+			switch (GetComplexity())
+			{
+			case PasswordComplexity.Letters:
+				return GenerateLetters();
+			case PasswordComplexity.LettersAndDigits:
+				return GenerateLettersAndDigits();
+			default:
+				return GenerateLettersDigitsSymbols();
+			}
+		}
+	}
+}

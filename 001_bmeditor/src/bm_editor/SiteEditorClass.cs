@@ -1,0 +1,379 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.IO;
+
+namespace bm_editor
+{
+    /// <summary>
+    /// Display editor of site and categories and opens SiteEditor
+    /// </summary>    
+    public static class SiteEditorClass
+    {        
+        private static HintDialogs.HintForm siteForm = new HintDialogs.HintForm(); 
+        private static SiteEditor.SiteEditorDialog settingsDialog = new SiteEditor.SiteEditorDialog();
+        private static CategoriesForm categoriesForm = new CategoriesForm();
+        private static SelectionDialogs.SelectionForm selectionForm = new SelectionDialogs.SelectionForm();
+        private static List<string> browsers;
+        
+        /// <value>
+        /// On runtime Editor search in popular places for browsers and
+        /// add them to Browsers list 
+        /// </value>
+        public static List<string> Browsers
+        {
+            get
+            {
+                return browsers;
+            }
+            set
+            {
+                browsers = value;
+            }
+        }
+
+        private static int FindCategoryIndex(string category)
+        {
+            if (category == null)
+            {
+                return -1;
+            }
+            foreach (string item in siteForm.ChoiceBox.Items)
+            {
+                if (item.Equals(category, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    siteForm.ChoiceBox.SelectedItem = item;
+                    return siteForm.ChoiceBox.SelectedIndex;
+                }
+            }
+            return -1;
+        }
+
+        private static void FillEditor(string name, string address, string login, string password, string[] categories, string category, string[] labels)
+        {
+            siteForm.Text = labels[0];
+            siteForm.TitleLabel.Text = labels[1];
+            siteForm.SubtitleLabel.Text = labels[2];
+            siteForm.DetailLabel.Text = labels[3];
+            siteForm.ResultLabel.Text = labels[4];
+            siteForm.SetHintText(labels[5]);
+            siteForm.ChoiceLabel.Text = labels[6];
+            siteForm.ChoiceBox.Items.Clear();
+            siteForm.TitleText.Text = name;
+            siteForm.SubtitleText.Text = address;
+            siteForm.DetailText.Text = login;
+            siteForm.ResultText.Text = password;
+            if (categories != null)
+            {
+                siteForm.ChoiceBox.Items.AddRange(categories);
+            }
+            siteForm.ChoiceBox.SelectedIndex = FindCategoryIndex(category);
+        }
+
+        /// <remarks>
+        /// Method shows the site editor and returns the entered name, address, login, password and category
+        /// </remarks>
+        /// <param name="categories">
+        /// Categories that contain programm
+        /// </param>
+        /// <param name="siteStr">
+        /// Button and labels texts
+        /// </param>
+        public static string[] ShowEditor(string[] categories, string[] siteStr)
+        {
+            FillEditor(null, null, null, null, categories, null, siteStr);
+            if (siteForm.ShowDialog() == DialogResult.OK)
+            {
+                string[] array = { siteForm.TitleText.Text, siteForm.SubtitleText.Text, siteForm.DetailText.Text, siteForm.ResultText.Text, siteForm.ChoiceBox.Text };
+                if (array[0] == "" || array[1] == "")
+                {
+                    MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
+                        StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
+                        MessageBoxButtons.OK, 
+                        MessageBoxIcon.Exclamation);
+                    return null;
+                }
+                else if (array[4] == "")
+                {
+                    MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
+                        "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
+                        "NAjAA="), 
+                        StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
+                        MessageBoxButtons.OK, 
+                        MessageBoxIcon.Exclamation);
+                    return null;
+                }
+                else
+                    return (array);
+            }
+            else
+                return null;
+        }
+
+        /// <remarks>
+        /// Method shows the site editor and returns the entered name, address, login, password and category
+        /// </remarks>
+        /// <param name="name">
+        /// Site name that you want to edit
+        /// </param>
+        /// <param name="adress">
+        /// Site web adress that you want to edit
+        /// </param>
+        /// <param name="login">
+        /// Site login that you want to edit
+        /// </param>
+        /// <param name="password">
+        /// Site password that you want to edit
+        /// </param>
+        /// <param name="categories">
+        /// Categories that contain programm
+        /// </param>
+        /// <param name="category">
+        /// Site category that you want to edit
+        /// </param>
+        /// <param name="siteStr">
+        /// Button and labels texts
+        /// </param>
+        public static string[] ShowEditor(string name, string adress, string login, string password, string[] categories, string category, string[] siteStr)
+        {
+            FillEditor(name, adress, login, password, categories, category, siteStr);
+            siteForm.Text = siteStr[7];
+            if (siteForm.ShowDialog() == DialogResult.OK)
+            {
+                string[] array = { siteForm.TitleText.Text, siteForm.SubtitleText.Text, siteForm.DetailText.Text, siteForm.ResultText.Text, siteForm.ChoiceBox.Text };
+                if (array[0] == "" || array[1] == "")
+                {
+                    MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
+                        StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
+                        MessageBoxButtons.OK, 
+                        MessageBoxIcon.Exclamation);
+                    return null;
+                }
+                else if (array[4] == "")
+                {
+                    MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
+                        "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
+                        "NAjAA="), 
+                        StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
+                        MessageBoxButtons.OK, 
+                        MessageBoxIcon.Exclamation);
+                    return null;
+                }
+                else
+                    return (array);
+            }
+            else
+                return null;
+        }
+
+        /// <remarks>
+        /// Method shows the editor tools and returns the chosen settings
+        /// </remarks>
+        /// <param name="startPosition">
+        /// Browser start position that you want to set
+        /// </param>
+        /// <param name="trey">
+        /// Trey is hide or not hide
+        /// </param>
+        /// <param name="doubleAction">
+        /// Trey double click action
+        /// </param>
+        /// <param name="userPassword">
+        /// Option password
+        /// </param>
+        /// <param name="categories">
+        /// All categories that contain programm
+        /// </param>
+        /// <param name="browser">
+        /// Browser
+        /// </param>
+        /// <param name="browsers">
+        /// All browsers that contain programm
+        /// </param>
+        /// <param name="settingsStr">
+        /// Editor tools button and labels texts
+        /// </param>
+        public static string[] ShowTools(int startPosition, bool trey, int doubleAction, string userPassword, string[] categories, string browser, List<string> browsers, string[] settingsStr, int lang)
+        {            
+            settingsDialog.CategoryCombo.Items.Clear();
+            settingsDialog.BrowserCombo.Items.Clear();
+            settingsDialog.BrowserTypeCombo.Items.Clear();
+            settingsDialog.SortOrderCombo.Items.Clear();
+            settingsDialog.Text = settingsStr[0];
+            settingsDialog.GeneralTab.Text = settingsStr[1];
+            settingsDialog.TypeLabel.Text = settingsStr[2];
+            settingsDialog.BrowserTypeCombo.Items.AddRange(new string[] { settingsStr[3], settingsStr[4] });
+            settingsDialog.OptionCheckBox.Text = settingsStr[5];
+            settingsDialog.CategoriesTab.Text = settingsStr[6];
+            settingsDialog.CategoryLabel.Text = settingsStr[7];
+            settingsDialog.CategoryTip = settingsStr[12];
+            settingsDialog.BrowseLabel.Text = settingsStr[13];
+            settingsDialog.BrowseTip = settingsStr[14];
+            settingsDialog.DescriptionLabel.Text = settingsStr[15];
+            settingsDialog.SortOrderCombo.Items.AddRange(new string[] { settingsStr[16], settingsStr[17], settingsStr[18], settingsStr[19] });
+            settingsDialog.PasswordTab.Text = settingsStr[20];
+            settingsDialog.PasswordLabel.Text = settingsStr[21];
+            settingsDialog.PasswordHintLabel.Text = settingsStr[22]; 
+            settingsDialog.BrowserTypeCombo.SelectedIndex = startPosition;
+            settingsDialog.OptionCheckBox.Checked = trey;
+            settingsDialog.SortOrderCombo.SelectedIndex = doubleAction;
+            settingsDialog.PasswordTextBox.Text = userPassword;
+            settingsDialog.CategoryCombo.Items.AddRange(categories);            
+            settingsDialog.ProfileCombo.SelectedIndex = lang;
+
+            if (browsers == null)
+            {
+                FindBrowsers();
+            }
+            else
+            {
+                Browsers = new List<string>();
+                Browsers = browsers;                
+                for (int i = 0; i < browsers.Count; ++i)
+                {
+                    settingsDialog.BrowserCombo.Items.Add(System.IO.Path.GetFileName(browsers[i]));
+                }
+            }
+            SelectBrowser(browser);          
+            if (settingsDialog.ShowDialog() == DialogResult.OK)
+            {
+                string[] result = { settingsDialog.BrowserTypeCombo.SelectedIndex.ToString(), 
+                    settingsDialog.OptionCheckBox.Checked.ToString(), 
+                    settingsDialog.SortOrderCombo.SelectedIndex.ToString(), 
+                    settingsDialog.PasswordTextBox.Text,
+                    settingsDialog.ProfileCombo.SelectedIndex.ToString()};
+                return result;
+            }
+            else
+                return null;
+        }
+
+        /// <remarks>
+        /// Method shows the categories editor and returns the edited categories
+        /// </remarks>
+        /// <param name="categories">
+        /// Categories that contain programm
+        /// </param>
+        public static string[] CategoriesEditor(string[] categories)
+        {
+            categoriesForm.categoriesCheckedListBox.Items.Clear();
+            categoriesForm.categoryTextBox.Text = null;
+            categoriesForm.categoriesCheckedListBox.Items.AddRange(categories);
+            if (categoriesForm.ShowDialog() == DialogResult.OK)
+            {
+                categories = new string[categoriesForm.categoriesCheckedListBox.Items.Count];
+                for (int i=0; i<categories.Length; ++i)
+                {
+                    categories[i] = categoriesForm.categoriesCheckedListBox.Items[i].ToString();
+                }
+                return categories;
+            }
+            else
+            {
+                return categories;
+            }
+        }
+
+        /// <summary>
+        /// Get categories from editor
+        /// </summary>
+        public static string[] GetCategories()
+        {
+            string[] categories = new string[settingsDialog.CategoryCombo.Items.Count];
+            for (int i=0; i<categories.Length; ++i)
+            {
+                categories[i] = (string)settingsDialog.CategoryCombo.Items[i];
+            }
+            return categories;
+        }
+        
+        /// <remarks>
+        /// Method shows a category choice and returns the chosen category
+        /// </remarks>
+        /// <param name="categories">
+        /// Categories that contain programm
+        /// </param>
+        public static string ChangeCategory(string[] categories)
+        {
+            selectionForm.SelectionCombo.Items.Clear();
+            if (categories != null)
+            {
+                selectionForm.SelectionCombo.Items.AddRange(categories);
+            }
+            if (selectionForm.ShowDialog() == DialogResult.OK)
+            {                
+                return selectionForm.SelectionCombo.Text;
+            }
+            else
+                return null;
+        }
+
+        private static bool FileExists(string path)
+        {
+            if (File.Exists(path))
+            {                
+                return true;
+            }
+            else
+                return false;
+        }
+
+        private static void FindBrowsers()
+        {
+            Browsers = new List<string>();            
+            settingsDialog.BrowserCombo.Items.Clear();
+            string systemCatalog = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + StringHelpers.DecodeBase64Unicode("XAA=");
+            string z80_browser = systemCatalog + StringHelpers.DecodeBase64Unicode("SQBuAHQAZQByAG4AZQB0ACAARQB4AHAAbABvAHIAZQByAFwAaQBlAHgAcABsAG8AcgBlAC4AZQB4AGUA");
+            string yandex_browser = systemCatalog + StringHelpers.DecodeBase64Unicode("ew0BRhYdSQ1bGwE=");
+            string mail_browser = systemCatalog + StringHelpers.DecodeBase64Unicode("ew0BQxEFTBobRw0DQxIaRQ0M");
+            string crome_browser = StringHelpers.DecodeBase64Unicode("FQAdABqAGkAGABpAGQAFAANAHMAaQyAI9AD=");
+            string safari_browser = systemCatalog + StringHelpers.DecodeBase64Unicode("UwBhAGYAYQByAGkAXABTAGEAZgBhAHIAaQAuAGUAeABlAA==");
+            if (FileExists(z80_browser))
+            {
+                Browsers.Add(z80_browser);
+            }
+            if (FileExists(yandex_browser))
+            {
+                Browsers.Add(yandex_browser);
+            }
+            if (FileExists(mail_browser))
+            {
+                Browsers.Add(mail_browser);
+            }
+            if (FileExists(crome_browser))
+            {
+                Browsers.Add(crome_browser);
+            }
+            if (FileExists(safari_browser))
+            {
+                Browsers.Add(safari_browser);
+            }
+            for (int i = 0; i < Browsers.Count; ++i)
+            {
+                settingsDialog.BrowserCombo.Items.Add(System.IO.Path.GetFileName(Browsers[i]));
+            }
+        }
+
+        private static void SelectBrowser(string browserPath)
+        {
+            string fileName = System.IO.Path.GetFileName(browserPath);
+            for (int i = 0; i < settingsDialog.BrowserCombo.Items.Count; ++i)
+            {
+                if (settingsDialog.BrowserCombo.Items[i].ToString().Equals(fileName,StringComparison.CurrentCultureIgnoreCase))
+                {
+                    settingsDialog.BrowserCombo.SelectedIndex = i;
+                    return;
+                }
+            }
+            if (settingsDialog.BrowserCombo.Items.Count > 0)
+            {
+                settingsDialog.BrowserCombo.SelectedIndex = 0;
+            }
+        }
+
+        public static string GetBrowser()
+        {
+            return Browsers[settingsDialog.BrowserCombo.SelectedIndex];
+        }
+    }
+}

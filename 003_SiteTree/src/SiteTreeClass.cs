@@ -1,0 +1,79 @@
+using System;
+using System.Windows.Forms;
+
+namespace SiteTree
+{
+    public static class SiteTreeClass
+    {
+        static SiteTreeClass()
+        {
+        }
+
+        private static TreeNode FindRootNode(string Text, TreeView TreeView1)
+        {
+	        for (int i = 0; i < TreeView1.Nodes.Count; i++)
+	        {
+		        // Matching ignores case under the current culture, so categories differing only in
+		        // case share the first-seen root. Returns null when no root matches.
+		        if (TreeView1.Nodes[i].Text.Equals(Text, StringComparison.CurrentCultureIgnoreCase))
+		        {
+			        return TreeView1.Nodes[i];
+		        }
+	        }
+	        return null;
+        }
+
+        private static void SelectRowByText(string Text, DataGridView DataGridView1)
+        {
+	        for (int i = 0; i < DataGridView1.RowCount; i++)
+	        {
+		        if (DataGridView1.Rows[i].Cells[0].Value.ToString().Equals(Text, StringComparison.CurrentCultureIgnoreCase))
+		        {
+			        DataGridView1.Rows[i].Selected = true;
+			        // Every matching row stays selected, and the current cell ends on the last
+			        // match.
+			        DataGridView1.CurrentCell = DataGridView1.Rows[i].Cells[0];
+		        }
+	        }
+        }
+        public static void Build(DataGridView dataGridView, TreeView treeView)
+        {
+	        // Clearing first keeps repeated builds from duplicating roots. Repeated first-column
+	        // values under one category each get their own child.
+	        treeView.Nodes.Clear();
+	        for (int i = 0; i < dataGridView.RowCount; i++)
+	        {
+		        string text = (string) dataGridView.Rows[i].Cells[4].Value;
+		        TreeNode treeNode = FindRootNode(text, treeView);
+		        if (treeNode != null)
+		        {
+			        int index = treeView.Nodes.IndexOf(treeNode);
+			        treeView.Nodes[index].Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
+		        }
+		        else
+		        {
+			        treeNode = new TreeNode(text);
+			        treeNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
+			        treeView.Nodes.Add(treeNode);
+		        }
+	        }
+        }
+
+        public static void SelectRow(DataGridView dataGridView, TreeView treeView)
+        {
+	        // Only second-level nodes are checked, so a selected root leaves the grid unselected.
+	        dataGridView.ClearSelection();
+	        foreach (TreeNode item in treeView.Nodes)
+	        {
+		        foreach (TreeNode node in item.Nodes)
+		        {
+			        if (node.IsSelected)
+			        {
+				        SelectRowByText(node.Text, dataGridView);
+			        }
+		        }
+	        }
+        }
+
+    }
+}
