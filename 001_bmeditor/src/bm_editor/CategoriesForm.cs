@@ -54,7 +54,7 @@ namespace bm_editor
                         "QGhwLaAtwC5QEBGQID0Q"+
                         "i0CsAL4CsgLfAtMC5gL"+
                         "uAsYCywI5AkQBPQJsAk"+
-                        "NAjAA="), 
+                        "NAjAA"), 
                         StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Exclamation);
@@ -126,7 +126,7 @@ namespace bm_editor
             // addButton
             // 
             this.addButton.Location = new Point(178, 38);
-            this.addButton.Name = StringHelpers.DecodeBase64Unicode("BQC8KqUi26ak20ai246k2"
+            this.addButton.Name = StringHelpers.DecodeBase64Unicode("BQC8KqUi26ak20ai246k"
                 );
             this.addButton.Size = new Size(154, 23);
             this.addButton.TabIndex = 3;

@@ -55,7 +55,7 @@ namespace bm_editor
             siteForm.TitleLabel.Text = labels[1];
             siteForm.SubtitleLabel.Text = labels[2];
             siteForm.DetailLabel.Text = labels[3];
-            siteForm.ResultLabel.Text = labels[4];
+            siteForm.GenerateLabel.Text = labels[4];
             siteForm.SetHintText(labels[5]);
             siteForm.ChoiceLabel.Text = labels[6];
             siteForm.ChoiceBox.Items.Clear();
@@ -97,7 +97,7 @@ namespace bm_editor
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
                         "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
-                        "NAjAA="), 
+                        "NAjAA"), 
                         StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Exclamation);
@@ -153,7 +153,7 @@ namespace bm_editor
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
                         "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
-                        "NAjAA="), 
+                        "NAjAA"), 
                         StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Exclamation);
@@ -295,14 +295,14 @@ namespace bm_editor
         /// </param>
         public static string ChangeCategory(string[] categories)
         {
-            selectionForm.SelectionCombo.Items.Clear();
+            selectionForm.SelectionComboBox.Items.Clear();
             if (categories != null)
             {
-                selectionForm.SelectionCombo.Items.AddRange(categories);
+                selectionForm.SelectionComboBox.Items.AddRange(categories);
             }
             if (selectionForm.ShowDialog() == DialogResult.OK)
             {                
-                return selectionForm.SelectionCombo.Text;
+                return selectionForm.SelectionComboBox.Text;
             }
             else
                 return null;
