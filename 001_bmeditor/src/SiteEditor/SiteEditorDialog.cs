@@ -46,10 +46,6 @@ namespace SiteEditor
 
 		private Button cancelButton;
 
-		private string categoryTip;
-
-		private string browseTip;
-
 		private IContainer components = null;
 
 		public SiteEditorDialog()
@@ -61,11 +57,10 @@ namespace SiteEditor
 		{
 			get
 			{
-				return categoryTip;
+				return settingsToolTip.GetToolTip(CategoryCombo);
 			}
 			set
 			{
-				categoryTip = value;
 				settingsToolTip.SetToolTip(CategoryCombo, value);
 			}
 		}
@@ -74,11 +69,10 @@ namespace SiteEditor
 		{
 			get
 			{
-				return browseTip;
+				return settingsToolTip.GetToolTip(BrowserCombo);
 			}
 			set
 			{
-				browseTip = value;
 				settingsToolTip.SetToolTip(BrowserCombo, value);
 			}
 		}
