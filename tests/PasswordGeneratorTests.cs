@@ -49,5 +49,10 @@ public class PasswordGeneratorTests
             Assert.InRange(password.Count(c => simbols.Contains(c.ToString())), 0, 2);
             Assert.All(password, c => Assert.True(letters.Contains(c.ToString().ToLower()) || digits.Contains(c.ToString()) || simbols.Contains(c.ToString())));
         }
+        generator.MaxNumberCount = 0;
+        generator.MaxSimbolCount = 60;
+        string withoutDigits = generator.Get();
+        Assert.DoesNotContain(withoutDigits, c => digits.Contains(c.ToString()));
+        Assert.Contains(withoutDigits, c => simbols.Contains(c.ToString()));
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using SiteTree;
 using Xunit;
@@ -47,6 +48,10 @@ public class SiteTreeTests
                 tree.SelectedNode = tree.Nodes[1];
                 SiteTreeClass.SelectRow(grid, tree);
                 Assert.Empty(grid.SelectedRows);
+                grid.AllowUserToAddRows = true;
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                SiteTreeClass.SelectRow(grid, tree);
+                Assert.Equal(2, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
             }
         });
     }

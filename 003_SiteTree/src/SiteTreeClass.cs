@@ -27,7 +27,7 @@ namespace SiteTree
         {
 	        for (int i = 0; i < DataGridView1.RowCount; i++)
 	        {
-		        if (DataGridView1.Rows[i].Cells[0].Value.ToString().Equals(Text, StringComparison.CurrentCultureIgnoreCase))
+		        if (!DataGridView1.Rows[i].IsNewRow && Convert.ToString(DataGridView1.Rows[i].Cells[0].Value).Equals(Text, StringComparison.CurrentCultureIgnoreCase))
 		        {
 			        DataGridView1.Rows[i].Selected = true;
 			        // Every matching row stays selected, and the current cell ends on the last
@@ -43,6 +43,10 @@ namespace SiteTree
 	        treeView.Nodes.Clear();
 	        for (int i = 0; i < dataGridView.RowCount; i++)
 	        {
+		        if (dataGridView.Rows[i].IsNewRow)
+		        {
+			        continue;
+		        }
 		        string text = (string) dataGridView.Rows[i].Cells[4].Value;
 		        TreeNode treeNode = FindRootNode(text, treeView);
 		        if (treeNode != null)

@@ -67,6 +67,7 @@ namespace HintDialogs
 			{
 				ResultText.Text = generatorForm.PasswordLabel.Text;
 			}
+			generatorForm.Dispose();
 		}
 
 		private void GenerateLabel_MouseLeave(object sender, EventArgs e)

@@ -264,7 +264,7 @@ namespace PasswordGeneration
 			{
 				num2 = random3.Next(0, 35);
 				index = random2.Next(0, 9);
-				if (num2 < 15 || num3 == GetMaxDigits())
+				if (num2 < 15 || (num3 == GetMaxDigits() && (num2 < 26 || num4 == GetMaxSymbols())))
 				{
 					num = random.Next(0, aryLetterData_Alphabet.Count);
 					if (GetRandomCase())

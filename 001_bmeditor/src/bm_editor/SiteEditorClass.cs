@@ -373,6 +373,10 @@ namespace bm_editor
 
         public static string GetBrowser()
         {
+            if (Browsers == null || settingsDialog.BrowserCombo.SelectedIndex < 0)
+            {
+                return null;
+            }
             return Browsers[settingsDialog.BrowserCombo.SelectedIndex];
         }
     }

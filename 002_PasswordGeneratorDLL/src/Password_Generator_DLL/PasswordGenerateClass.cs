@@ -278,9 +278,9 @@ namespace Password_Generator_DLL
                 decS = decorS.Next(0, 35);
                 decrypter2 = decor2.Next(0, 9);
 
-                // This test runs first, so once the digit cap is reached every later position
-                // becomes a letter, including draws that would have picked a gl entry.
-                if (decS < 15 || NumbersHave == MaxNumberCount)
+                // Once the digit cap is reached a digit draw becomes a letter; a gl draw does too
+                // only when the symbol cap is reached as well.
+                if (decS < 15 || (NumbersHave == MaxNumberCount && (decS < 26 || SimbolsHave == MaxSimbolCount)))
                 {
                     decrypter = decor.Next(0, abs.Count);
 
