@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using SiteTree;
 using Xunit;
@@ -51,7 +50,8 @@ public class SiteTreeTests
                 grid.AllowUserToAddRows = true;
                 tree.SelectedNode = tree.Nodes[0].Nodes[1];
                 SiteTreeClass.SelectRow(grid, tree);
-                Assert.Equal(2, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
+                Assert.Single(grid.SelectedRows);
+                Assert.Equal(2, grid.SelectedRows[0].Index);
             }
         });
     }
