@@ -17,7 +17,7 @@ public class PasswordGeneratorTests
         var generator = new PasswordGenerateClass { CheckedState = false, PasswordLength = 40 };
         string password = generator.Get();
         Assert.Equal(40, password.Length);
-        Assert.All(password, c => Assert.Contains(c.ToString(), Set(generator, "abs")));
+        Assert.All(password, c => Assert.Contains(c.ToString(), Set(generator, "letters")));
     }
 
     [Fact]
@@ -38,9 +38,9 @@ public class PasswordGeneratorTests
     public void WithSimbolsKeepsBothCapsAndUsesOnlyItsSets()
     {
         var generator = new PasswordGenerateClass { PasswordType = PasswordGenerateClass.GenerateType.WithSimbols, PasswordLength = 60, MaxNumberCount = 4, MaxSimbolCount = 2 };
-        List<string> letters = Set(generator, "abs");
-        List<string> digits = Set(generator, "nums");
-        List<string> simbols = Set(generator, "gl");
+        List<string> letters = Set(generator, "letters");
+        List<string> digits = Set(generator, "numbers");
+        List<string> simbols = Set(generator, "symbols");
         for (int i = 0; i < 20; i++)
         {
             string password = generator.Get();

@@ -8,7 +8,7 @@ namespace Password_Generator_DLL
 {
     public class PasswordGenerateClass
     {
-        private List<string> gl = new List<string>()
+        private List<string> symbols = new List<string>()
         {
             Helpers.DecodeBase64Text("IQA="),
             Helpers.DecodeBase64Text("QAA="),
@@ -26,7 +26,7 @@ namespace Password_Generator_DLL
             Helpers.DecodeBase64Text("KwA="),
             Helpers.DecodeBase64Text("LQA="),
         };
-        private List<string> nums = new List<string>()
+        private List<string> numbers = new List<string>()
         {
             Helpers.DecodeBase64Text("MAA="),
             Helpers.DecodeBase64Text("MQA="),
@@ -38,7 +38,7 @@ namespace Password_Generator_DLL
             Helpers.DecodeBase64Text("NwA="),
             Helpers.DecodeBase64Text("OAA="),
             Helpers.DecodeBase64Text("OQA=")};
-        private List<string> abs = new List<string>()
+        private List<string> letters = new List<string>()
             {
                 Helpers.DecodeBase64Text("YQA="),
                 Helpers.DecodeBase64Text("YgA="),
@@ -146,84 +146,84 @@ namespace Password_Generator_DLL
             }
         }
         /// <summary>
-        /// Returns PasswordLength letters from abs. A length of zero or less gives an empty string.
+        /// Returns PasswordLength entries of letters. A length of zero or less gives an empty string.
         /// </summary>
         private string OnlyWordsGenerate()
         {
-            Random decor = new CryptoRandom();
-            Random decor2 = new CryptoRandom();
+            Random charRandom = new CryptoRandom();
+            Random caseRandom = new CryptoRandom();
             string pass = string.Empty;
-            int decrypter = 0;
-            int decrypter2 = 0;
+            int charIndex = 0;
+            int caseDraw = 0;
             for(int i = 0; i < PasswordLength; i++)
             {
                 // Next(0, 9) yields 0..8. Values 0..4 (5 of 9) give upper case, so the later "<
                 // 10" branch always catches the rest.
-                decrypter2 = decor2.Next(0, 9);
-                decrypter = decor.Next(0, abs.Count);
+                caseDraw = caseRandom.Next(0, 9);
+                charIndex = charRandom.Next(0, letters.Count);
 
                 // When CheckedState is false, every entry is lower-cased and the case draw is
                 // unused.
                 if (CheckedState)
                 {
-                    if (decrypter2 >= 0 && decrypter2 < 5)
+                    if (caseDraw >= 0 && caseDraw < 5)
                     {
-                        pass += abs[decrypter].ToUpper();
+                        pass += letters[charIndex].ToUpper();
                     }
-                    else if(decrypter2 >=5 && decrypter2 < 10)
+                    else if(caseDraw >=5 && caseDraw < 10)
                     {
-                        pass += abs[decrypter].ToLower();
+                        pass += letters[charIndex].ToLower();
                     }
                 }
                 else
                 {
-                    pass += abs[decrypter].ToLower();
+                    pass += letters[charIndex].ToLower();
                 }
             }
 
             return pass;
         }
         /// <summary>
-        /// Mixes abs and nums entries. NumbersHave counts digits placed so far and stops them once
+        /// Mixes letters and numbers entries. NumbersHave counts digits placed so far and stops them once
         /// it equals MaxNumberCount.
         /// </summary>
         private string NumbersGenerate()
         {
-            Random decor = new CryptoRandom();
-            Random decor2 = new CryptoRandom();
-            Random decorS = new CryptoRandom();
+            Random charRandom = new CryptoRandom();
+            Random caseRandom = new CryptoRandom();
+            Random kindRandom = new CryptoRandom();
             string pass = string.Empty;
-            int decrypter2 = 0;
-            int decrypter = 0;
-            int decS = 0;
+            int caseDraw = 0;
+            int charIndex = 0;
+            int kindDraw = 0;
             int NumbersHave = 0;
             for (int i = 0; i < PasswordLength; i++)
             {
                 // 0..17: values below 12 (12 of 18) pick a letter and 12..17 pick a digit, until
                 // the cap is hit.
-                decS = decorS.Next(0, 18);
-                decrypter2 = decor2.Next(0, 9);
+                kindDraw = kindRandom.Next(0, 18);
+                caseDraw = caseRandom.Next(0, 9);
 
                 // The cap uses ==, so MaxNumberCount 0 blocks digits from the start, while a
                 // negative value is never reached and leaves digits unlimited.
-                if (decS < 12 || NumbersHave == MaxNumberCount)
+                if (kindDraw < 12 || NumbersHave == MaxNumberCount)
                 {
-                    decrypter = decor.Next(0, abs.Count);
+                    charIndex = charRandom.Next(0, letters.Count);
       
                     if (CheckedState)
                     {
-                        if (decrypter2 >= 0 && decrypter2 < 5)
+                        if (caseDraw >= 0 && caseDraw < 5)
                         {
-                            pass += abs[decrypter].ToUpper();
+                            pass += letters[charIndex].ToUpper();
                         }
-                        else if (decrypter2 >= 5 && decrypter2 < 10)
+                        else if (caseDraw >= 5 && caseDraw < 10)
                         {
-                            pass += abs[decrypter].ToLower();
+                            pass += letters[charIndex].ToLower();
                         }
                     }
                     else 
                     {
-                        pass += abs[decrypter].ToLower();
+                        pass += letters[charIndex].ToLower();
                     }
 
                 }
@@ -231,22 +231,22 @@ namespace Password_Generator_DLL
                 {
                     // The case draw still applies, so ToUpper and ToLower run on digit entries
                     // too.
-                    decrypter = decor.Next(0, nums.Count);
+                    charIndex = charRandom.Next(0, numbers.Count);
                     NumbersHave++;
                     if (CheckedState)
                     {
-                        if (decrypter2 >= 0 && decrypter2 < 5)
+                        if (caseDraw >= 0 && caseDraw < 5)
                         {
-                            pass += nums[decrypter].ToUpper();
+                            pass += numbers[charIndex].ToUpper();
                         }
-                        else if (decrypter2 >= 5 && decrypter2 < 10)
+                        else if (caseDraw >= 5 && caseDraw < 10)
                         {
-                            pass += nums[decrypter].ToLower();
+                            pass += numbers[charIndex].ToLower();
                         }
                     }
                     else
                     {
-                        pass += nums[decrypter].ToLower();
+                        pass += numbers[charIndex].ToLower();
                     }
                    
 
@@ -257,92 +257,92 @@ namespace Password_Generator_DLL
             return pass;
         }
         /// <summary>
-        /// Three-way split over letters, digits and gl entries with separate caps MaxNumberCount
+        /// Three-way split over letters, numbers and symbols entries with separate caps MaxNumberCount
         /// and MaxSimbolCount.
         /// </summary>
         private string SimbolsGenerate()
         {
-            Random decor = new CryptoRandom();
-            Random decor2 = new CryptoRandom();
-            Random decorS = new CryptoRandom();
+            Random charRandom = new CryptoRandom();
+            Random caseRandom = new CryptoRandom();
+            Random kindRandom = new CryptoRandom();
             string pass = string.Empty;
-            int decrypter2 = 0;
-            int decrypter = 0;
-            int decS = 0;
+            int caseDraw = 0;
+            int charIndex = 0;
+            int kindDraw = 0;
             int NumbersHave = 0;
             int SimbolsHave = 0;
             for (int i = 0; i < PasswordLength; i++)
             {
                 // 0..34: below 15 (15 of 35) is a letter, 15..25 (11 of 35) a digit, 26..34 (9 of
-                // 35) a gl entry.
-                decS = decorS.Next(0, 35);
-                decrypter2 = decor2.Next(0, 9);
+                // 35) a symbol.
+                kindDraw = kindRandom.Next(0, 35);
+                caseDraw = caseRandom.Next(0, 9);
 
-                // Once the digit cap is reached a digit draw becomes a letter; a gl draw does too
+                // Once the digit cap is reached a digit draw becomes a letter; a symbol draw does too
                 // only when the symbol cap is reached as well.
-                if (decS < 15 || (NumbersHave == MaxNumberCount && (decS < 26 || SimbolsHave == MaxSimbolCount)))
+                if (kindDraw < 15 || (NumbersHave == MaxNumberCount && (kindDraw < 26 || SimbolsHave == MaxSimbolCount)))
                 {
-                    decrypter = decor.Next(0, abs.Count);
+                    charIndex = charRandom.Next(0, letters.Count);
 
                     if (CheckedState)
                     {
-                        if (decrypter2 >= 0 && decrypter2 < 5)
+                        if (caseDraw >= 0 && caseDraw < 5)
                         {
-                            pass += abs[decrypter].ToUpper();
+                            pass += letters[charIndex].ToUpper();
                         }
-                        else if (decrypter2 >= 5 && decrypter2 < 10)
+                        else if (caseDraw >= 5 && caseDraw < 10)
                         {
-                            pass += abs[decrypter].ToLower();
+                            pass += letters[charIndex].ToLower();
                         }
                     }
                     else
                     {
-                        pass += abs[decrypter].ToLower();
+                        pass += letters[charIndex].ToLower();
                     }
 
                 }
-                else if (decS < 26 || SimbolsHave == MaxSimbolCount)
+                else if (kindDraw < 26 || SimbolsHave == MaxSimbolCount)
                 {
-                    decrypter = decor.Next(0, nums.Count);
+                    charIndex = charRandom.Next(0, numbers.Count);
                     NumbersHave++;
                     if (CheckedState)
                     {
-                        if (decrypter2 >= 0 && decrypter2 < 5)
+                        if (caseDraw >= 0 && caseDraw < 5)
                         {
-                            pass += nums[decrypter].ToUpper();
+                            pass += numbers[charIndex].ToUpper();
                         }
-                        else if (decrypter2 >= 5 && decrypter2 < 10)
+                        else if (caseDraw >= 5 && caseDraw < 10)
                         {
-                            pass += nums[decrypter].ToLower();
+                            pass += numbers[charIndex].ToLower();
                         }
                     }
                     else
                     {
-                        pass += nums[decrypter].ToLower();
+                        pass += numbers[charIndex].ToLower();
                     }
 
 
                 }
                 else 
                 {
-                    // The same == rule applies: MaxSimbolCount 0 blocks gl entries and a negative
+                    // The same == rule applies: MaxSimbolCount 0 blocks symbols and a negative
                     // value never caps them.
-                    decrypter = decor.Next(0, gl.Count);
+                    charIndex = charRandom.Next(0, symbols.Count);
                     SimbolsHave++;
                     if (CheckedState)
                     {
-                        if (decrypter2 >= 0 && decrypter2 < 5)
+                        if (caseDraw >= 0 && caseDraw < 5)
                         {
-                            pass += gl[decrypter].ToUpper();
+                            pass += symbols[charIndex].ToUpper();
                         }
-                        else if (decrypter2 >= 5 && decrypter2 < 10)
+                        else if (caseDraw >= 5 && caseDraw < 10)
                         {
-                            pass += gl[decrypter].ToLower();
+                            pass += symbols[charIndex].ToLower();
                         }
                     }
                     else
                     {
-                        pass += gl[decrypter].ToLower();
+                        pass += symbols[charIndex].ToLower();
                     }
                 }
             }
