@@ -127,7 +127,7 @@ public class EditorTests
 
     private static void Select(CategoriesForm form, string category)
     {
-        form.categoriesCheckedListBox.SelectedItem = category;
+        form.categoriesListBox.SelectedItem = category;
     }
 
     [Fact]

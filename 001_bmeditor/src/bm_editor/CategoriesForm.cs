@@ -11,7 +11,7 @@ namespace bm_editor
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Button changeButton;    
-        public System.Windows.Forms.ListBox categoriesCheckedListBox;
+        public System.Windows.Forms.ListBox categoriesListBox;
         public System.Windows.Forms.TextBox categoryTextBox;
             
         private System.ComponentModel.IContainer components = null;
@@ -23,9 +23,9 @@ namespace bm_editor
 
         private bool ContainsCategory(string category)
         {
-            for (int i = 0; i < categoriesCheckedListBox.Items.Count; ++i)
+            for (int i = 0; i < categoriesListBox.Items.Count; ++i)
             {            
-                if (categoriesCheckedListBox.Items[i].ToString().Equals(category, StringComparison.CurrentCultureIgnoreCase))
+                if (categoriesListBox.Items[i].ToString().Equals(category, StringComparison.CurrentCultureIgnoreCase))
                 {                
                     return true;
                 }
@@ -37,16 +37,16 @@ namespace bm_editor
         {        
             if (ContainsCategory(categoryTextBox.Text) == false && categoryTextBox.Text != "")
             {            
-                categoriesCheckedListBox.Items.Add(categoryTextBox.Text);            
+                categoriesListBox.Items.Add(categoryTextBox.Text);            
                 categoryTextBox.Text = null;
             }
         }
 
         private void ChangeButton_Click(object sender, EventArgs e)
         {
-            if (ContainsCategory(categoryTextBox.Text) == false && categoriesCheckedListBox.SelectedItem != null && categoryTextBox.Text != "")
+            if (ContainsCategory(categoryTextBox.Text) == false && categoriesListBox.SelectedItem != null && categoryTextBox.Text != "")
             {
-                if (categoriesCheckedListBox.Items[categoriesCheckedListBox.SelectedIndex].ToString().Equals(StringHelpers.DecodeBase64Unicode("VwB3AHMA"), StringComparison.CurrentCultureIgnoreCase))
+                if (categoriesListBox.Items[categoriesListBox.SelectedIndex].ToString().Equals(StringHelpers.DecodeBase64Unicode("VwB3AHMA"), StringComparison.CurrentCultureIgnoreCase))
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7" +
                         "QLuAvUC0wKFAuwCuQL"+
@@ -61,7 +61,7 @@ namespace bm_editor
                 }
                 else
                 {
-                    categoriesCheckedListBox.Items[categoriesCheckedListBox.SelectedIndex] = categoryTextBox.Text;
+                    categoriesListBox.Items[categoriesListBox.SelectedIndex] = categoryTextBox.Text;
                 }
                 categoryTextBox.Text = "";
             }
@@ -69,9 +69,9 @@ namespace bm_editor
 
         private void DeleteButton_Click(object sender, EventArgs e)
         {
-            if (categoriesCheckedListBox.SelectedItem != null)
+            if (categoriesListBox.SelectedItem != null)
             {
-                if (categoriesCheckedListBox.Items[categoriesCheckedListBox.SelectedIndex].ToString().Equals(StringHelpers.DecodeBase64Unicode("LwAvAA=="), StringComparison.CurrentCultureIgnoreCase))
+                if (categoriesListBox.Items[categoriesListBox.SelectedIndex].ToString().Equals(StringHelpers.DecodeBase64Unicode("LwAvAA=="), StringComparison.CurrentCultureIgnoreCase))
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("VQBuAGQAZQBmAGkAbgBlAGQA"), 
                         StringHelpers.DecodeBase64Unicode("VQBuAGQAZQBmAGkAbgBlAGQA"), 
@@ -80,7 +80,7 @@ namespace bm_editor
                 }
                 else
                 {
-                    categoriesCheckedListBox.Items.Remove(categoriesCheckedListBox.SelectedItem);
+                    categoriesListBox.Items.Remove(categoriesListBox.SelectedItem);
                     categoryTextBox.Text = null;
                 }
             }
@@ -89,9 +89,9 @@ namespace bm_editor
         private void CategoriesListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             categoryTextBox.Text = null;
-            if (categoriesCheckedListBox.SelectedItems.Count > 0)
+            if (categoriesListBox.SelectedItems.Count > 0)
             {
-                categoryTextBox.Text = (string)categoriesCheckedListBox.SelectedItem;
+                categoryTextBox.Text = (string)categoriesListBox.SelectedItem;
             }
         }
 
@@ -112,7 +112,7 @@ namespace bm_editor
             this.okButton = new Button();
             this.cancelButton = new Button();
             this.changeButton = new Button();
-            this.categoriesCheckedListBox = new ListBox();
+            this.categoriesListBox = new ListBox();
             this.SuspendLayout();
             // 
             // categoryTextBox
@@ -179,23 +179,23 @@ namespace bm_editor
             this.changeButton.UseVisualStyleBackColor = true;
             this.changeButton.Click += new EventHandler(this.ChangeButton_Click);
             // 
-            // categoriesCheckedListBox
+            // categoriesListBox
             // 
-            this.categoriesCheckedListBox.FormattingEnabled = true;
-            this.categoriesCheckedListBox.HorizontalScrollbar = true;
-            this.categoriesCheckedListBox.Location = new Point(12, 12);
-            this.categoriesCheckedListBox.Name = StringHelpers.DecodeBase64Unicode("BQCnKqak2y2sosqk1OPNqA=="
+            this.categoriesListBox.FormattingEnabled = true;
+            this.categoriesListBox.HorizontalScrollbar = true;
+            this.categoriesListBox.Location = new Point(12, 12);
+            this.categoriesListBox.Name = StringHelpers.DecodeBase64Unicode("BQCnKqak2y2sosqk1OPNqA=="
                 );
-            this.categoriesCheckedListBox.Size = new Size(160, 199);
-            this.categoriesCheckedListBox.TabIndex = 9;
-            this.categoriesCheckedListBox.SelectedIndexChanged += new EventHandler(this.CategoriesListBox_SelectedIndexChanged);
+            this.categoriesListBox.Size = new Size(160, 199);
+            this.categoriesListBox.TabIndex = 9;
+            this.categoriesListBox.SelectedIndexChanged += new EventHandler(this.CategoriesListBox_SelectedIndexChanged);
             // 
             // CategoriesForm
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(344, 222);
-            this.Controls.Add(this.categoriesCheckedListBox);
+            this.Controls.Add(this.categoriesListBox);
             this.Controls.Add(this.changeButton);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);

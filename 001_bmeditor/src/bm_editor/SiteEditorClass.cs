@@ -256,15 +256,15 @@ namespace bm_editor
         /// </param>
         public static string[] CategoriesEditor(string[] categories)
         {
-            categoriesForm.categoriesCheckedListBox.Items.Clear();
+            categoriesForm.categoriesListBox.Items.Clear();
             categoriesForm.categoryTextBox.Text = null;
-            categoriesForm.categoriesCheckedListBox.Items.AddRange(categories);
+            categoriesForm.categoriesListBox.Items.AddRange(categories);
             if (categoriesForm.ShowDialog() == DialogResult.OK)
             {
-                categories = new string[categoriesForm.categoriesCheckedListBox.Items.Count];
+                categories = new string[categoriesForm.categoriesListBox.Items.Count];
                 for (int i=0; i<categories.Length; ++i)
                 {
-                    categories[i] = categoriesForm.categoriesCheckedListBox.Items[i].ToString();
+                    categories[i] = categoriesForm.categoriesListBox.Items[i].ToString();
                 }
                 return categories;
             }
