@@ -22,12 +22,12 @@ public class SettingsTests
             {
                 var dialog = (SiteEditorDialog)f;
                 Assert.Equal(new[] { "text0", "text1", "text6", "text20", "text12", "text14" }, new[] { dialog.Text, dialog.GeneralTab.Text, dialog.CategoriesTab.Text, dialog.PasswordTab.Text, dialog.CategoryTip, dialog.BrowseTip });
-                Assert.Equal(new object[] { 1, true, 2, "secret", 1, "second.exe" }, new object[] { dialog.BrowserTypeCombo.SelectedIndex, dialog.OptionCheckBox.Checked, dialog.SortOrderCombo.SelectedIndex, dialog.PasswordTextBox.Text, dialog.ProfileCombo.SelectedIndex, dialog.BrowserCombo.Text });
-                dialog.BrowserTypeCombo.SelectedIndex = 0;
-                dialog.OptionCheckBox.Checked = false;
-                dialog.SortOrderCombo.SelectedIndex = 3;
+                Assert.Equal(new object[] { 1, true, 2, "secret", 1, "second.exe" }, new object[] { dialog.StartPositionCombo.SelectedIndex, dialog.TrayCheckBox.Checked, dialog.DoubleActionCombo.SelectedIndex, dialog.PasswordTextBox.Text, dialog.LanguageCombo.SelectedIndex, dialog.BrowserCombo.Text });
+                dialog.StartPositionCombo.SelectedIndex = 0;
+                dialog.TrayCheckBox.Checked = false;
+                dialog.DoubleActionCombo.SelectedIndex = 3;
                 dialog.PasswordTextBox.Text = "changed";
-                dialog.ProfileCombo.SelectedIndex = 0;
+                dialog.LanguageCombo.SelectedIndex = 0;
                 dialog.BrowserCombo.SelectedIndex = 0;
                 f.DialogResult = DialogResult.OK;
             });

@@ -14,13 +14,13 @@ namespace SiteEditor
 
 		public TabPage PasswordTab;
 
-		public Label TypeLabel;
+		public Label StartPositionLabel;
 
-		public ComboBox BrowserTypeCombo;
+		public ComboBox StartPositionCombo;
 
-		public CheckBox OptionCheckBox;
+		public CheckBox TrayCheckBox;
 
-		public ComboBox ProfileCombo;
+		public ComboBox LanguageCombo;
 
 		public Label CategoryLabel;
 
@@ -30,9 +30,9 @@ namespace SiteEditor
 
 		public ComboBox BrowserCombo;
 
-		public Label DescriptionLabel;
+		public Label DoubleActionLabel;
 
-		public ComboBox SortOrderCombo;
+		public ComboBox DoubleActionCombo;
 
 		public Label PasswordLabel;
 
@@ -102,16 +102,16 @@ namespace SiteEditor
 			GeneralTab = new TabPage();
 			CategoriesTab = new TabPage();
 			PasswordTab = new TabPage();
-			TypeLabel = new Label();
-			BrowserTypeCombo = new ComboBox();
-			OptionCheckBox = new CheckBox();
-			ProfileCombo = new ComboBox();
+			StartPositionLabel = new Label();
+			StartPositionCombo = new ComboBox();
+			TrayCheckBox = new CheckBox();
+			LanguageCombo = new ComboBox();
 			CategoryLabel = new Label();
 			CategoryCombo = new ComboBox();
 			BrowseLabel = new Label();
 			BrowserCombo = new ComboBox();
-			DescriptionLabel = new Label();
-			SortOrderCombo = new ComboBox();
+			DoubleActionLabel = new Label();
+			DoubleActionCombo = new ComboBox();
 			PasswordLabel = new Label();
 			PasswordTextBox = new TextBox();
 			PasswordHintLabel = new Label();
@@ -120,22 +120,22 @@ namespace SiteEditor
 			cancelButton = new Button();
 			settingsTabs.SuspendLayout();
 			SuspendLayout();
-			BrowserTypeCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-			ProfileCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-			ProfileCombo.Items.AddRange(new object[] { StringHelpers.DecodeBase64Unicode("IARDBEEEQQQ6BDgEOQQ="), StringHelpers.DecodeBase64Unicode("RQBuAGcAbABpAHMAaAA=") });
+			StartPositionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			LanguageCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			LanguageCombo.Items.AddRange(new object[] { StringHelpers.DecodeBase64Unicode("IARDBEEEQQQ6BDgEOQQ="), StringHelpers.DecodeBase64Unicode("RQBuAGcAbABpAHMAaAA=") });
 			CategoryCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			BrowserCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-			SortOrderCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-			PlaceControl(TypeLabel, GeneralTab, 8, 20);
-			PlaceControl(BrowserTypeCombo, GeneralTab, 30, 21);
-			PlaceControl(OptionCheckBox, GeneralTab, 60, 24);
-			PlaceControl(ProfileCombo, GeneralTab, 92, 21);
+			DoubleActionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			PlaceControl(StartPositionLabel, GeneralTab, 8, 20);
+			PlaceControl(StartPositionCombo, GeneralTab, 30, 21);
+			PlaceControl(TrayCheckBox, GeneralTab, 60, 24);
+			PlaceControl(LanguageCombo, GeneralTab, 92, 21);
 			PlaceControl(CategoryLabel, CategoriesTab, 8, 18);
 			PlaceControl(CategoryCombo, CategoriesTab, 26, 21);
 			PlaceControl(BrowseLabel, CategoriesTab, 54, 18);
 			PlaceControl(BrowserCombo, CategoriesTab, 72, 21);
-			PlaceControl(DescriptionLabel, CategoriesTab, 100, 18);
-			PlaceControl(SortOrderCombo, CategoriesTab, 118, 21);
+			PlaceControl(DoubleActionLabel, CategoriesTab, 100, 18);
+			PlaceControl(DoubleActionCombo, CategoriesTab, 118, 21);
 			PlaceControl(PasswordLabel, PasswordTab, 8, 20);
 			PlaceControl(PasswordTextBox, PasswordTab, 30, 20);
 			PlaceControl(PasswordHintLabel, PasswordTab, 58, 80);

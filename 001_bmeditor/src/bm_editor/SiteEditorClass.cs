@@ -197,29 +197,29 @@ namespace bm_editor
         {            
             settingsDialog.CategoryCombo.Items.Clear();
             settingsDialog.BrowserCombo.Items.Clear();
-            settingsDialog.BrowserTypeCombo.Items.Clear();
-            settingsDialog.SortOrderCombo.Items.Clear();
+            settingsDialog.StartPositionCombo.Items.Clear();
+            settingsDialog.DoubleActionCombo.Items.Clear();
             settingsDialog.Text = settingsStr[0];
             settingsDialog.GeneralTab.Text = settingsStr[1];
-            settingsDialog.TypeLabel.Text = settingsStr[2];
-            settingsDialog.BrowserTypeCombo.Items.AddRange(new string[] { settingsStr[3], settingsStr[4] });
-            settingsDialog.OptionCheckBox.Text = settingsStr[5];
+            settingsDialog.StartPositionLabel.Text = settingsStr[2];
+            settingsDialog.StartPositionCombo.Items.AddRange(new string[] { settingsStr[3], settingsStr[4] });
+            settingsDialog.TrayCheckBox.Text = settingsStr[5];
             settingsDialog.CategoriesTab.Text = settingsStr[6];
             settingsDialog.CategoryLabel.Text = settingsStr[7];
             settingsDialog.CategoryTip = settingsStr[12];
             settingsDialog.BrowseLabel.Text = settingsStr[13];
             settingsDialog.BrowseTip = settingsStr[14];
-            settingsDialog.DescriptionLabel.Text = settingsStr[15];
-            settingsDialog.SortOrderCombo.Items.AddRange(new string[] { settingsStr[16], settingsStr[17], settingsStr[18], settingsStr[19] });
+            settingsDialog.DoubleActionLabel.Text = settingsStr[15];
+            settingsDialog.DoubleActionCombo.Items.AddRange(new string[] { settingsStr[16], settingsStr[17], settingsStr[18], settingsStr[19] });
             settingsDialog.PasswordTab.Text = settingsStr[20];
             settingsDialog.PasswordLabel.Text = settingsStr[21];
             settingsDialog.PasswordHintLabel.Text = settingsStr[22]; 
-            settingsDialog.BrowserTypeCombo.SelectedIndex = startPosition;
-            settingsDialog.OptionCheckBox.Checked = trey;
-            settingsDialog.SortOrderCombo.SelectedIndex = doubleAction;
+            settingsDialog.StartPositionCombo.SelectedIndex = startPosition;
+            settingsDialog.TrayCheckBox.Checked = trey;
+            settingsDialog.DoubleActionCombo.SelectedIndex = doubleAction;
             settingsDialog.PasswordTextBox.Text = userPassword;
             settingsDialog.CategoryCombo.Items.AddRange(categories);            
-            settingsDialog.ProfileCombo.SelectedIndex = lang;
+            settingsDialog.LanguageCombo.SelectedIndex = lang;
 
             if (browsers == null)
             {
@@ -237,11 +237,11 @@ namespace bm_editor
             SelectBrowser(browser);          
             if (settingsDialog.ShowDialog() == DialogResult.OK)
             {
-                string[] result = { settingsDialog.BrowserTypeCombo.SelectedIndex.ToString(), 
-                    settingsDialog.OptionCheckBox.Checked.ToString(), 
-                    settingsDialog.SortOrderCombo.SelectedIndex.ToString(), 
+                string[] result = { settingsDialog.StartPositionCombo.SelectedIndex.ToString(), 
+                    settingsDialog.TrayCheckBox.Checked.ToString(), 
+                    settingsDialog.DoubleActionCombo.SelectedIndex.ToString(), 
                     settingsDialog.PasswordTextBox.Text,
-                    settingsDialog.ProfileCombo.SelectedIndex.ToString()};
+                    settingsDialog.LanguageCombo.SelectedIndex.ToString()};
                 return result;
             }
             else
