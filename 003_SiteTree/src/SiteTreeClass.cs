@@ -5,34 +5,30 @@ namespace SiteTree
 {
     public static class SiteTreeClass
     {
-        static SiteTreeClass()
+        private static TreeNode FindRootNode(string text, TreeView treeView)
         {
-        }
-
-        private static TreeNode FindRootNode(string Text, TreeView TreeView1)
-        {
-	        for (int i = 0; i < TreeView1.Nodes.Count; i++)
+	        for (int i = 0; i < treeView.Nodes.Count; i++)
 	        {
 		        // Matching ignores case under the current culture, so categories differing only in
 		        // case share the first-seen root. Returns null when no root matches.
-		        if (TreeView1.Nodes[i].Text.Equals(Text, StringComparison.CurrentCultureIgnoreCase))
+		        if (treeView.Nodes[i].Text.Equals(text, StringComparison.CurrentCultureIgnoreCase))
 		        {
-			        return TreeView1.Nodes[i];
+			        return treeView.Nodes[i];
 		        }
 	        }
 	        return null;
         }
 
-        private static void SelectRowByText(string Text, DataGridView DataGridView1)
+        private static void SelectRowByText(string text, DataGridView dataGridView)
         {
-	        for (int i = 0; i < DataGridView1.RowCount; i++)
+	        for (int i = 0; i < dataGridView.RowCount; i++)
 	        {
-		        if (!DataGridView1.Rows[i].IsNewRow && Convert.ToString(DataGridView1.Rows[i].Cells[0].Value).Equals(Text, StringComparison.CurrentCultureIgnoreCase))
+		        if (!dataGridView.Rows[i].IsNewRow && Convert.ToString(dataGridView.Rows[i].Cells[0].Value).Equals(text, StringComparison.CurrentCultureIgnoreCase))
 		        {
-			        DataGridView1.Rows[i].Selected = true;
+			        dataGridView.Rows[i].Selected = true;
 			        // Every matching row stays selected, and the current cell ends on the last
 			        // match.
-			        DataGridView1.CurrentCell = DataGridView1.Rows[i].Cells[0];
+			        dataGridView.CurrentCell = dataGridView.Rows[i].Cells[0];
 		        }
 	        }
         }
@@ -51,8 +47,7 @@ namespace SiteTree
 		        TreeNode treeNode = FindRootNode(text, treeView);
 		        if (treeNode != null)
 		        {
-			        int index = treeView.Nodes.IndexOf(treeNode);
-			        treeView.Nodes[index].Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
+			        treeNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
 		        }
 		        else
 		        {
