@@ -227,7 +227,6 @@ namespace bm_editor
             }
             else
             {
-                Browsers = new List<string>();
                 Browsers = browsers;                
                 for (int i = 0; i < browsers.Count; ++i)
                 {
