@@ -40,7 +40,7 @@ namespace PasswordGeneration
 
 		private int maxSymbols;
 
-		private List<string> aryLetterData_AlphaNumeric = new List<string>
+		private List<string> aryLetterData_Symbols = new List<string>
 		{
 			StringHelpers.DecodeBase64Unicode("IQA="),
 			StringHelpers.DecodeBase64Unicode("QAA="),
@@ -164,29 +164,29 @@ namespace PasswordGeneration
 
 		private string GenerateLetters()
 		{
-			Random random = new SecureRandom();
-			Random random2 = new SecureRandom();
+			Random charRandom = new SecureRandom();
+			Random caseRandom = new SecureRandom();
 			string text = string.Empty;
-			int index = 0;
-			int num = 0;
+			int caseDraw = 0;
+			int charIndex = 0;
 			for (int i = 0; i < GetLength(); i++)
 			{
-				index = random2.Next(0, 9);
-				num = random.Next(0, aryLetterData_Alphabet.Count);
+				caseDraw = caseRandom.Next(0, 9);
+				charIndex = charRandom.Next(0, aryLetterData_Alphabet.Count);
 				if (GetRandomCase())
 				{
-					if (index >= 0 && index < 5)
+					if (caseDraw >= 0 && caseDraw < 5)
 					{
-						text += aryLetterData_Alphabet[num].ToUpper();
+						text += aryLetterData_Alphabet[charIndex].ToUpper();
 					}
-					else if (index >= 5 && index < 10)
+					else if (caseDraw >= 5 && caseDraw < 10)
 					{
-						text += aryLetterData_Alphabet[num].ToLower();
+						text += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
 				else
 				{
-					text += aryLetterData_Alphabet[num].ToLower();
+					text += aryLetterData_Alphabet[charIndex].ToLower();
 				}
 			}
 			return text;
@@ -194,55 +194,55 @@ namespace PasswordGeneration
 
 		private string GenerateLettersAndDigits()
 		{
-			Random random = new SecureRandom();
-			Random random2 = new SecureRandom();
-			Random random3 = new SecureRandom();
+			Random charRandom = new SecureRandom();
+			Random caseRandom = new SecureRandom();
+			Random kindRandom = new SecureRandom();
 			string text = string.Empty;
-			int index = 0;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
+			int caseDraw = 0;
+			int charIndex = 0;
+			int kindDraw = 0;
+			int digitCount = 0;
 			for (int i = 0; i < GetLength(); i++)
 			{
-				num2 = random3.Next(0, 18);
-				index = random2.Next(0, 9);
-				if (num2 < 12 || num3 == GetMaxDigits())
+				kindDraw = kindRandom.Next(0, 18);
+				caseDraw = caseRandom.Next(0, 9);
+				if (kindDraw < 12 || digitCount == GetMaxDigits())
 				{
-					num = random.Next(0, aryLetterData_Alphabet.Count);
+					charIndex = charRandom.Next(0, aryLetterData_Alphabet.Count);
 					if (GetRandomCase())
 					{
-						if (index >= 0 && index < 5)
+						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Alphabet[num].ToUpper();
+							text += aryLetterData_Alphabet[charIndex].ToUpper();
 						}
-						else if (index >= 5 && index < 10)
+						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Alphabet[num].ToLower();
+							text += aryLetterData_Alphabet[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Alphabet[num].ToLower();
+						text += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
 				else
 				{
-					num = random.Next(0, aryLetterData_Numeric.Count);
-					num3++;
+					charIndex = charRandom.Next(0, aryLetterData_Numeric.Count);
+					digitCount++;
 					if (GetRandomCase())
 					{
-						if (index >= 0 && index < 5)
+						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Numeric[num].ToUpper();
+							text += aryLetterData_Numeric[charIndex].ToUpper();
 						}
-						else if (index >= 5 && index < 10)
+						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Numeric[num].ToLower();
+							text += aryLetterData_Numeric[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Numeric[num].ToLower();
+						text += aryLetterData_Numeric[charIndex].ToLower();
 					}
 				}
 			}
@@ -251,76 +251,76 @@ namespace PasswordGeneration
 
 		private string GenerateLettersDigitsSymbols()
 		{
-			Random random = new SecureRandom();
-			Random random2 = new SecureRandom();
-			Random random3 = new SecureRandom();
+			Random charRandom = new SecureRandom();
+			Random caseRandom = new SecureRandom();
+			Random kindRandom = new SecureRandom();
 			string text = string.Empty;
-			int index = 0;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
+			int caseDraw = 0;
+			int charIndex = 0;
+			int kindDraw = 0;
+			int digitCount = 0;
+			int symbolCount = 0;
 			for (int i = 0; i < GetLength(); i++)
 			{
-				num2 = random3.Next(0, 35);
-				index = random2.Next(0, 9);
-				if (num2 < 15 || (num3 == GetMaxDigits() && (num2 < 26 || num4 == GetMaxSymbols())))
+				kindDraw = kindRandom.Next(0, 35);
+				caseDraw = caseRandom.Next(0, 9);
+				if (kindDraw < 15 || (digitCount == GetMaxDigits() && (kindDraw < 26 || symbolCount == GetMaxSymbols())))
 				{
-					num = random.Next(0, aryLetterData_Alphabet.Count);
+					charIndex = charRandom.Next(0, aryLetterData_Alphabet.Count);
 					if (GetRandomCase())
 					{
-						if (index >= 0 && index < 5)
+						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Alphabet[num].ToUpper();
+							text += aryLetterData_Alphabet[charIndex].ToUpper();
 						}
-						else if (index >= 5 && index < 10)
+						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Alphabet[num].ToLower();
+							text += aryLetterData_Alphabet[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Alphabet[num].ToLower();
+						text += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
-				else if (num2 < 26 || num4 == GetMaxSymbols())
+				else if (kindDraw < 26 || symbolCount == GetMaxSymbols())
 				{
-					num = random.Next(0, aryLetterData_Numeric.Count);
-					num3++;
+					charIndex = charRandom.Next(0, aryLetterData_Numeric.Count);
+					digitCount++;
 					if (GetRandomCase())
 					{
-						if (index >= 0 && index < 5)
+						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Numeric[num].ToUpper();
+							text += aryLetterData_Numeric[charIndex].ToUpper();
 						}
-						else if (index >= 5 && index < 10)
+						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Numeric[num].ToLower();
+							text += aryLetterData_Numeric[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Numeric[num].ToLower();
+						text += aryLetterData_Numeric[charIndex].ToLower();
 					}
 				}
 				else
 				{
-					num = random.Next(0, aryLetterData_AlphaNumeric.Count);
-					num4++;
+					charIndex = charRandom.Next(0, aryLetterData_Symbols.Count);
+					symbolCount++;
 					if (GetRandomCase())
 					{
-						if (index >= 0 && index < 5)
+						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_AlphaNumeric[num].ToUpper();
+							text += aryLetterData_Symbols[charIndex].ToUpper();
 						}
-						else if (index >= 5 && index < 10)
+						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_AlphaNumeric[num].ToLower();
+							text += aryLetterData_Symbols[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_AlphaNumeric[num].ToLower();
+						text += aryLetterData_Symbols[charIndex].ToLower();
 					}
 				}
 			}
