@@ -14,11 +14,11 @@ public class EditorTests
     private static void Fill(Form dialog, string name, string address, int category)
     {
         var form = (HintForm)dialog;
-        form.TitleText.Text = name;
-        form.SubtitleText.Text = address;
-        form.DetailText.Text = "me";
-        form.ResultText.Text = "pw";
-        form.ChoiceBox.SelectedIndex = category;
+        form.NameText.Text = name;
+        form.AddressText.Text = address;
+        form.LoginText.Text = "me";
+        form.PasswordText.Text = "pw";
+        form.CategoryBox.SelectedIndex = category;
     }
 
     private static string Warning(Form box)
@@ -35,9 +35,9 @@ public class EditorTests
             Ui.Drive(f =>
             {
                 var form = (HintForm)f;
-                Assert.Equal(Categories, form.ChoiceBox.Items.Cast<string>());
+                Assert.Equal(Categories, form.CategoryBox.Items.Cast<string>());
                 Assert.Equal(SiteStr[4], form.GenerateLabel.Text);
-                Assert.Equal(-1, form.ChoiceBox.SelectedIndex);
+                Assert.Equal(-1, form.CategoryBox.SelectedIndex);
                 Fill(f, "mail", "m.example", 1);
                 f.DialogResult = DialogResult.OK;
             });
@@ -72,8 +72,8 @@ public class EditorTests
             {
                 var form = (HintForm)f;
                 Assert.Equal(SiteStr[7], form.Text);
-                Assert.Equal(new[] { "mail", "m.example", "me", "pw", "Home" }, new[] { form.TitleText.Text, form.SubtitleText.Text, form.DetailText.Text, form.ResultText.Text, form.ChoiceBox.Text });
-                form.DetailText.Text = "you";
+                Assert.Equal(new[] { "mail", "m.example", "me", "pw", "Home" }, new[] { form.NameText.Text, form.AddressText.Text, form.LoginText.Text, form.PasswordText.Text, form.CategoryBox.Text });
+                form.LoginText.Text = "you";
                 f.DialogResult = DialogResult.OK;
             });
             Assert.Equal(new[] { "mail", "m.example", "you", "pw", "Home" }, SiteEditorClass.ShowEditor("mail", "m.example", "me", "pw", Categories, "home", SiteStr));

@@ -38,12 +38,12 @@ namespace bm_editor
             {
                 return -1;
             }
-            foreach (string item in siteForm.ChoiceBox.Items)
+            foreach (string item in siteForm.CategoryBox.Items)
             {
                 if (item.Equals(category, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    siteForm.ChoiceBox.SelectedItem = item;
-                    return siteForm.ChoiceBox.SelectedIndex;
+                    siteForm.CategoryBox.SelectedItem = item;
+                    return siteForm.CategoryBox.SelectedIndex;
                 }
             }
             return -1;
@@ -52,22 +52,22 @@ namespace bm_editor
         private static void FillEditor(string name, string address, string login, string password, string[] categories, string category, string[] labels)
         {
             siteForm.Text = labels[0];
-            siteForm.TitleLabel.Text = labels[1];
-            siteForm.SubtitleLabel.Text = labels[2];
-            siteForm.DetailLabel.Text = labels[3];
+            siteForm.NameLabel.Text = labels[1];
+            siteForm.AddressLabel.Text = labels[2];
+            siteForm.LoginLabel.Text = labels[3];
             siteForm.GenerateLabel.Text = labels[4];
             siteForm.SetHintText(labels[5]);
-            siteForm.ChoiceLabel.Text = labels[6];
-            siteForm.ChoiceBox.Items.Clear();
-            siteForm.TitleText.Text = name;
-            siteForm.SubtitleText.Text = address;
-            siteForm.DetailText.Text = login;
-            siteForm.ResultText.Text = password;
+            siteForm.CategoryLabel.Text = labels[6];
+            siteForm.CategoryBox.Items.Clear();
+            siteForm.NameText.Text = name;
+            siteForm.AddressText.Text = address;
+            siteForm.LoginText.Text = login;
+            siteForm.PasswordText.Text = password;
             if (categories != null)
             {
-                siteForm.ChoiceBox.Items.AddRange(categories);
+                siteForm.CategoryBox.Items.AddRange(categories);
             }
-            siteForm.ChoiceBox.SelectedIndex = FindCategoryIndex(category);
+            siteForm.CategoryBox.SelectedIndex = FindCategoryIndex(category);
         }
 
         /// <remarks>
@@ -84,7 +84,7 @@ namespace bm_editor
             FillEditor(null, null, null, null, categories, null, siteStr);
             if (siteForm.ShowDialog() == DialogResult.OK)
             {
-                string[] array = { siteForm.TitleText.Text, siteForm.SubtitleText.Text, siteForm.DetailText.Text, siteForm.ResultText.Text, siteForm.ChoiceBox.Text };
+                string[] array = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
                 if (array[0] == "" || array[1] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
@@ -140,7 +140,7 @@ namespace bm_editor
             siteForm.Text = siteStr[7];
             if (siteForm.ShowDialog() == DialogResult.OK)
             {
-                string[] array = { siteForm.TitleText.Text, siteForm.SubtitleText.Text, siteForm.DetailText.Text, siteForm.ResultText.Text, siteForm.ChoiceBox.Text };
+                string[] array = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
                 if (array[0] == "" || array[1] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
