@@ -84,8 +84,8 @@ namespace bm_editor
             FillEditor(null, null, null, null, categories, null, siteStr);
             if (siteForm.ShowDialog() == DialogResult.OK)
             {
-                string[] array = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
-                if (array[0] == "" || array[1] == "")
+                string[] siteData = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
+                if (siteData[0] == "" || siteData[1] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
                         StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
@@ -93,7 +93,7 @@ namespace bm_editor
                         MessageBoxIcon.Exclamation);
                     return null;
                 }
-                else if (array[4] == "")
+                else if (siteData[4] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
                         "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
@@ -104,7 +104,7 @@ namespace bm_editor
                     return null;
                 }
                 else
-                    return (array);
+                    return (siteData);
             }
             else
                 return null;
@@ -140,8 +140,8 @@ namespace bm_editor
             siteForm.Text = siteStr[7];
             if (siteForm.ShowDialog() == DialogResult.OK)
             {
-                string[] array = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
-                if (array[0] == "" || array[1] == "")
+                string[] siteData = { siteForm.NameText.Text, siteForm.AddressText.Text, siteForm.LoginText.Text, siteForm.PasswordText.Text, siteForm.CategoryBox.Text };
+                if (siteData[0] == "" || siteData[1] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("RgBpAGUAbABkAHMAIAAnACcAUwBpAHQAZQAgAE4AYQBtAGUAJwAnACAAYQBuAGQAIAAnACcAQQBkAGQAcgBlAHMAcwAgAG8AZgAgAHcAZQBiAHMAaQB0AGUAJwAnACAAcgBlAHEAdQBpAHIAZQBkACEA"), 
                         StringHelpers.DecodeBase64Unicode("FQDDAK0AtACWAQ=="), 
@@ -149,7 +149,7 @@ namespace bm_editor
                         MessageBoxIcon.Exclamation);
                     return null;
                 }
-                else if (array[4] == "")
+                else if (siteData[4] == "")
                 {
                     MessageBox.Show(StringHelpers.DecodeBase64Unicode("HwBIAPkC7QLuAvUC0wKFAuwCuQL"+
                         "QCowL1QGhwLaAtwC5QEBGQID0Qi0CsAL4CsgLfAtMC5gLuAsYCywI5AkQBPQJsAk"+
@@ -160,7 +160,7 @@ namespace bm_editor
                     return null;
                 }
                 else
-                    return (array);
+                    return (siteData);
             }
             else
                 return null;
