@@ -166,7 +166,7 @@ namespace PasswordGeneration
 		{
 			Random charRandom = new SecureRandom();
 			Random caseRandom = new SecureRandom();
-			string text = string.Empty;
+			string pass = string.Empty;
 			int caseDraw = 0;
 			int charIndex = 0;
 			for (int i = 0; i < GetLength(); i++)
@@ -177,19 +177,19 @@ namespace PasswordGeneration
 				{
 					if (caseDraw >= 0 && caseDraw < 5)
 					{
-						text += aryLetterData_Alphabet[charIndex].ToUpper();
+						pass += aryLetterData_Alphabet[charIndex].ToUpper();
 					}
 					else if (caseDraw >= 5 && caseDraw < 10)
 					{
-						text += aryLetterData_Alphabet[charIndex].ToLower();
+						pass += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
 				else
 				{
-					text += aryLetterData_Alphabet[charIndex].ToLower();
+					pass += aryLetterData_Alphabet[charIndex].ToLower();
 				}
 			}
-			return text;
+			return pass;
 		}
 
 		private string GenerateLettersAndDigits()
@@ -197,7 +197,7 @@ namespace PasswordGeneration
 			Random charRandom = new SecureRandom();
 			Random caseRandom = new SecureRandom();
 			Random kindRandom = new SecureRandom();
-			string text = string.Empty;
+			string pass = string.Empty;
 			int caseDraw = 0;
 			int charIndex = 0;
 			int kindDraw = 0;
@@ -213,16 +213,16 @@ namespace PasswordGeneration
 					{
 						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Alphabet[charIndex].ToUpper();
+							pass += aryLetterData_Alphabet[charIndex].ToUpper();
 						}
 						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Alphabet[charIndex].ToLower();
+							pass += aryLetterData_Alphabet[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Alphabet[charIndex].ToLower();
+						pass += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
 				else
@@ -233,20 +233,20 @@ namespace PasswordGeneration
 					{
 						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Numeric[charIndex].ToUpper();
+							pass += aryLetterData_Numeric[charIndex].ToUpper();
 						}
 						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Numeric[charIndex].ToLower();
+							pass += aryLetterData_Numeric[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Numeric[charIndex].ToLower();
+						pass += aryLetterData_Numeric[charIndex].ToLower();
 					}
 				}
 			}
-			return text;
+			return pass;
 		}
 
 		private string GenerateLettersDigitsSymbols()
@@ -254,7 +254,7 @@ namespace PasswordGeneration
 			Random charRandom = new SecureRandom();
 			Random caseRandom = new SecureRandom();
 			Random kindRandom = new SecureRandom();
-			string text = string.Empty;
+			string pass = string.Empty;
 			int caseDraw = 0;
 			int charIndex = 0;
 			int kindDraw = 0;
@@ -271,16 +271,16 @@ namespace PasswordGeneration
 					{
 						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Alphabet[charIndex].ToUpper();
+							pass += aryLetterData_Alphabet[charIndex].ToUpper();
 						}
 						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Alphabet[charIndex].ToLower();
+							pass += aryLetterData_Alphabet[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Alphabet[charIndex].ToLower();
+						pass += aryLetterData_Alphabet[charIndex].ToLower();
 					}
 				}
 				else if (kindDraw < 26 || symbolCount == GetMaxSymbols())
@@ -291,16 +291,16 @@ namespace PasswordGeneration
 					{
 						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Numeric[charIndex].ToUpper();
+							pass += aryLetterData_Numeric[charIndex].ToUpper();
 						}
 						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Numeric[charIndex].ToLower();
+							pass += aryLetterData_Numeric[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Numeric[charIndex].ToLower();
+						pass += aryLetterData_Numeric[charIndex].ToLower();
 					}
 				}
 				else
@@ -311,20 +311,20 @@ namespace PasswordGeneration
 					{
 						if (caseDraw >= 0 && caseDraw < 5)
 						{
-							text += aryLetterData_Symbols[charIndex].ToUpper();
+							pass += aryLetterData_Symbols[charIndex].ToUpper();
 						}
 						else if (caseDraw >= 5 && caseDraw < 10)
 						{
-							text += aryLetterData_Symbols[charIndex].ToLower();
+							pass += aryLetterData_Symbols[charIndex].ToLower();
 						}
 					}
 					else
 					{
-						text += aryLetterData_Symbols[charIndex].ToLower();
+						pass += aryLetterData_Symbols[charIndex].ToLower();
 					}
 				}
 			}
-			return text;
+			return pass;
 		}
 
 		public string Generate()
