@@ -43,17 +43,17 @@ namespace SiteTree
 		        {
 			        continue;
 		        }
-		        string text = (string) dataGridView.Rows[i].Cells[4].Value;
-		        TreeNode treeNode = FindRootNode(text, treeView);
-		        if (treeNode != null)
+		        string category = (string) dataGridView.Rows[i].Cells[4].Value;
+		        TreeNode rootNode = FindRootNode(category, treeView);
+		        if (rootNode != null)
 		        {
-			        treeNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
+			        rootNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
 		        }
 		        else
 		        {
-			        treeNode = new TreeNode(text);
-			        treeNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
-			        treeView.Nodes.Add(treeNode);
+			        rootNode = new TreeNode(category);
+			        rootNode.Nodes.Add((string) dataGridView.Rows[i].Cells[0].Value);
+			        treeView.Nodes.Add(rootNode);
 		        }
 	        }
         }
@@ -62,9 +62,9 @@ namespace SiteTree
         {
 	        // Only second-level nodes are checked, so a selected root leaves the grid unselected.
 	        dataGridView.ClearSelection();
-	        foreach (TreeNode item in treeView.Nodes)
+	        foreach (TreeNode rootNode in treeView.Nodes)
 	        {
-		        foreach (TreeNode node in item.Nodes)
+		        foreach (TreeNode node in rootNode.Nodes)
 		        {
 			        if (node.IsSelected)
 			        {
