@@ -142,7 +142,7 @@ namespace Password_Generator_DLL
 
                 // Result lies in [minValue, maxValue), so maxValue is excluded, as in
                 // System.Random.
-                return (int)((long)minValue + (long)(value % range));
+                return (int)(minValue + (long)(value % range));
             }
         }
         /// <summary>
