@@ -106,7 +106,7 @@ namespace PasswordGeneration
 		public PasswordGenerator2()
 		{
 			SetComplexity(PasswordComplexity.Letters);
-			SetRandomCase(value: true);
+			SetRandomCase(true);
 			SetLength(6);
 			SetMaxDigits(1);
 			SetMaxSymbols(1);
